@@ -1,5 +1,5 @@
-// The start: does the Unity player's part. It builds the main menu, or with "level3" level three's
-// countdown, as their scenes would, then turns each typed line into a click or a wait.
+// The start: builds the main menu, or with "level3" level three, as its scene would, then turns
+// each typed line into a click or a wait.
 using System;
 using System.Globalization;
 using System.Reflection;
@@ -8,7 +8,7 @@ using UnityEngine.UI;
 
 public static class Example {
 	
-	// The main menu; each of saved is a PlayerPrefs key such as "Level2".
+	// Each of saved is a PlayerPrefs key, such as "Level2".
 	public static Sceneloader Menu(params string[] saved)
 	{
 		Player.Boot();

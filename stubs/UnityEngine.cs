@@ -137,6 +137,6 @@ namespace UnityEngine.UI {
 	}
 
 	public class Slider : Component {
-		public float value;
+		public float value { get; set { field = Mathf.Clamp01(value); } }
 	}
 }
