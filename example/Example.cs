@@ -53,8 +53,8 @@ public static class Example {
 			Timer.timerstart = true;
 		} else if (line == "pause" || line == "resume") {
 			GameObject.Find("LevelThree").GetComponent<LevelThreeMenuLoader>().paused = line == "pause";
-		} else if (call.Length == 2 && GameObject.Find(call[0])) {
-			GameObject.Find(call[0]).SendMessage(call[1]);
+		} else if (call.Length == 2) {
+			GameObject.Find(call[0])?.SendMessage(call[1]);
 		}
 	}
 	
