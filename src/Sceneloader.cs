@@ -190,7 +190,7 @@ public class Sceneloader : MonoBehaviour {
 		exitPanel.SetActive(false);
 	}
 	
-	IEnumerator levelChange(int levelName)
+	IEnumerator levelChange(int levelIndex)
 	{
 		// The ad is requested before the fade starts.
 		LoadAdmob ();
@@ -199,7 +199,7 @@ public class Sceneloader : MonoBehaviour {
 		// Waits for the duration BeginFade returns so the screen is fully faded before the scene
 		// switches.
 		yield return new WaitForSeconds (fadeTime);
-		Application.LoadLevel (levelName);
+		Application.LoadLevel (levelIndex);
 	}
 	
 	//Adds Load Here
