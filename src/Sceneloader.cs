@@ -56,7 +56,7 @@ public class Sceneloader : MonoBehaviour {
 	
 	void Start()
 	{
-		AdsController = GameObject.Find ("AdsController").gameObject;
+		AdsController = GameObject.Find ("AdsController");
 		// Every panel starts hidden. ShowChartboost reveals the menu after 4 s + 10 s = 14 s.
 		MenuUI.SetActive(false);
 		levelSelectUI.SetActive(false);

@@ -16,7 +16,6 @@ namespace UnityEngine {
 		public bool activeSelf { get; private set; } = true;
 		internal List<Component> components = new List<Component>();
 		public GameObject(string name) { this.name = name; Player.scene.Add(this); }
-		public GameObject gameObject { get { return this; } }
 		public void SetActive(bool value) { activeSelf = value; }
 		public T GetComponent<T>() where T : Component { return components.OfType<T>().FirstOrDefault(); }
 		public T AddComponent<T>() where T : Component, new() {
