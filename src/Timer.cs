@@ -44,8 +44,8 @@ public class Timer : MonoBehaviour {
 				{
 					slider.gameObject.SetActive(true);
 					sliderTime -= Time.deltaTime;
-					// 300 / 90000 = 1/300 per second, so a slider at 1 empties in 300 s.
-					slider.value -= (300 / 90000f) * Time.deltaTime;
+					// 1/300 per second, so a slider at 1 empties in 300 s.
+					slider.value -= (1 / 300f) * Time.deltaTime;
 					if(sliderTime <= 0)
 					{
 						slider.gameObject.SetActive(false);				
